@@ -13,7 +13,6 @@ namespace Prilenex.Intel.Scanning
 
             // Route names must match the strings passed to GoToAsync exactly; each resolves to a
             // new page instance on navigation.
-            Routing.RegisterRoute("EntryPage", typeof(EntryPage));
             Routing.RegisterRoute("ScanQRCodePage", typeof(ScanQRCodePage));
             Routing.RegisterRoute("ScanQRCodeResultPage", typeof(ScanQRCodeResultPage));
             Routing.RegisterRoute("ScanResultPage", typeof(ScanResultPage));
